@@ -4,6 +4,7 @@ using MelonLoader;
 using UnityEngine;
 using static MelonLoader.MelonLogger;
 
+[assembly: MelonInfo(typeof(CameraFOV.Core), "CameraFOV", "1.0.0", null)]
 namespace CameraFOV;
 /// <summary>
 /// Mod entry point: finds the player rig's camera after each level load, retrying each frame when
