@@ -17,6 +17,7 @@ public class Core : MelonMod
     private bool FOVEnabled = false;
     private int FOVSet = 100;
     private bool FindCameraInUpdate = false;
+    private bool ResetFOV = false;
     private int attemptcount = 0;
 
     private Camera camera;
@@ -30,6 +31,7 @@ public class Core : MelonMod
         page.CreateBool("Enable CameraFOV", Color.cyan, false, new System.Action<bool>((v) =>
         {
             FOVEnabled = v;
+            ResetFOV = !v;
         }));
 
         // Default 100, step 1, range 1 to 150.
@@ -60,11 +62,12 @@ public class Core : MelonMod
         if (camera != null && FOVEnabled)
         {
             camera.fieldOfView = FOVSet;
-        } else if (!FOVEnabled && camera != null)
+        } else if (!FOVEnabled && camera != null && ResetFOV)
         {
-            // When disabled, this writes 100 to an existing camera on every frame, so any other
-            // field of view on it is overridden while a camera reference is held.
+            // When disabled, this writes 100 to an existing camera once, so any other
+            // field of view on it is kept after that.
             camera.fieldOfView = 100;   
+            ResetFOV = false;
         }
         
     }
@@ -89,12 +92,12 @@ public class Core : MelonMod
                 MelonLogger.Msg("Found Camera! Try fov");
                 // Applied right away so the first frame after loading already uses the chosen
                 // angle.
-                this.camera.fieldOfView = FOVSet;
+                if (FOVEnabled) this.camera.fieldOfView = FOVSet;
             }
         }
         else if (camera != null)
         {
-            this.camera.fieldOfView = FOVSet;
+            if (FOVEnabled) this.camera.fieldOfView = FOVSet;
         }
     }
 }

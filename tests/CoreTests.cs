@@ -27,7 +27,7 @@ public class CoreTests
         Hooking.OnLevelLoaded(new LevelInfo());
         Press("FOV Value", -10);
         mod.OnUpdate();
-        Assert.Equal(100, camera.fieldOfView);
+        Assert.Equal(60, camera.fieldOfView);
         Press("Enable CameraFOV", 1);
         mod.OnUpdate();
         Assert.Equal(90, camera.fieldOfView);
