@@ -28,14 +28,14 @@ public class Core : MelonMod
 
         var page = Page.Root.CreatePage("CameraFOV", Color.cyan, 0, true);
          
-        page.CreateBool("Enable CameraFOV", Color.cyan, false, new System.Action<bool>((v) =>
+        page.CreateBool("Enable CameraFOV", Color.cyan, false, (v) =>
         {
             FOVEnabled = v;
             ResetFOV = !v;
-        }));
+        });
 
         // Default 100, step 1, range 1 to 150.
-        page.CreateInt("FOV Value", Color.cyan, 100, 1, 1, 150, new System.Action<int>((v) => { FOVSet = v; }));
+        page.CreateInt("FOV Value", Color.cyan, 100, 1, 1, 150, (v) => { FOVSet = v; });
     }
 
     public override void OnUpdate()
